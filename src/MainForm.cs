@@ -234,7 +234,7 @@ namespace Generátor_XHTML_Galerií
                         }
                     }
                     //Na základě pozice n stránce se přepínají iterátory a jde se na další stránku
-                    if (iterator4 > 0 && iterator4 == data.ViewsPerPage - 1 && iterator3 != data.Categories[iterator1].List.Count - 1)
+                    if (iterator4 == data.ViewsPerPage - 1 && iterator3 != data.Categories[iterator1].List.Count - 1)
                     {
                         iterator2++;
                         iterator3++;

@@ -86,6 +86,25 @@ public class GenerateTests
     }
 
     [Fact]
+    public void Generate_OneThumbnailPerPage_GivesEachItsPage()
+    {
+        string folder = Ui.NewFolder();
+        string output = Path.Combine(folder, "out");
+        using (MainForm form = new MainForm())
+        {
+            Data data = Ui.DataOf(form);
+            data.Directory = output + "\\";
+            data.ViewsPerPage = 1;
+            data.Categories.Add(Photos(folder, "Vše", new Size(80, 60), new Size(80, 60)));
+            Ui.Click(form, "generateButton");
+        }
+        Assert.DoesNotContain("view1.jpg", Page(output, "index.html"));
+        Assert.Contains("<a href=\"\"></a><a href=\"category01.html\">>></a>", Page(output, "index.html"));
+        Assert.Contains("view1.jpg", Page(output, "category01.html"));
+        Assert.Contains("<a href=\"index.html\"><<</a><a href=\"\"></a>", Page(output, "category01.html"));
+    }
+
+    [Fact]
     public void Generate_UnreadablePhoto_NamesItAndStops()
     {
         string folder = Ui.NewFolder();
