@@ -20,6 +20,19 @@ public class GenerateTests
         return new Category(list, name);
     }
 
+    /// <summary>Presses "Vytvořit galerii" with these categories going into the output folder.</summary>
+    static List<string> Generate(string output, byte viewsPerPage, params Category[] categories)
+    {
+        using (MainForm form = new MainForm())
+        {
+            Data data = Ui.DataOf(form);
+            data.Directory = output + "\\";
+            data.ViewsPerPage = viewsPerPage;
+            data.Categories.AddRange(categories);
+            return Ui.Click(form, "generateButton");
+        }
+    }
+
     static string Page(string folder, string name)
     {
         return File.ReadAllText(Path.Combine(folder, name));
@@ -38,18 +51,10 @@ public class GenerateTests
     {
         string folder = Ui.NewFolder();
         string output = Path.Combine(folder, "out");
-        using (MainForm form = new MainForm())
-        {
-            Data data = Ui.DataOf(form);
-            data.Directory = output + "\\";
-            data.ViewsPerPage = 2;
-            Size small = new Size(80, 60);
-            data.Categories.Add(Photos(folder, "Hory", new Size(3000, 2000), small, new Size(600, 900), small, small));
-            data.Categories.Add(Photos(folder, "Moře", small, small, small));
-            data.Categories[0].List[1].NewSize = new Size(400, 300);
-
-            Assert.Empty(Ui.Click(form, "generateButton"));
-        }
+        Size small = new Size(80, 60);
+        Category mountains = Photos(folder, "Hory", new Size(3000, 2000), small, new Size(600, 900), small, small);
+        mountains.List[1].NewSize = new Size(400, 300);
+        Assert.Empty(Generate(output, 2, mountains, Photos(folder, "Moře", small, small, small)));
 
         Assert.Equal(new Size(750, 500), SizeOf(output, "image0.jpg"));
         Assert.Equal(new Size(400, 300), SizeOf(output, "image1.jpg"));
@@ -90,14 +95,7 @@ public class GenerateTests
     {
         string folder = Ui.NewFolder();
         string output = Path.Combine(folder, "out");
-        using (MainForm form = new MainForm())
-        {
-            Data data = Ui.DataOf(form);
-            data.Directory = output + "\\";
-            data.ViewsPerPage = 1;
-            data.Categories.Add(Photos(folder, "Vše", new Size(80, 60), new Size(80, 60)));
-            Ui.Click(form, "generateButton");
-        }
+        Generate(output, 1, Photos(folder, "Vše", new Size(80, 60), new Size(80, 60)));
         Assert.DoesNotContain("view1.jpg", Page(output, "index.html"));
         Assert.Contains("<a href=\"\"></a><a href=\"category01.html\">>></a>", Page(output, "index.html"));
         Assert.Contains("view1.jpg", Page(output, "category01.html"));
@@ -110,15 +108,8 @@ public class GenerateTests
         string folder = Ui.NewFolder();
         string broken = Path.Combine(folder, "rozbita.jpg");
         File.WriteAllText(broken, "to není obrázek");
-        using (MainForm form = new MainForm())
-        {
-            Data data = Ui.DataOf(form);
-            data.Directory = Path.Combine(folder, "out") + "\\";
-            data.Categories.Add(new Category(new List<ImageDescription> { Ui.Image(broken, "") }, "Vše"));
-
-            List<string> messages = Ui.Click(form, "generateButton");
-            Assert.Equal(new[] { "Při zpracovávání obrázku " + broken + " nastala chyba.", "Při generování galerie nastala chyba." }, messages);
-            Assert.False(File.Exists(Path.Combine(folder, "out", "index.html")));
-        }
+        List<string> messages = Generate(Path.Combine(folder, "out"), 12, new Category(new List<ImageDescription> { Ui.Image(broken, "") }, "Vše"));
+        Assert.Equal(new[] { "Při zpracovávání obrázku " + broken + " nastala chyba.", "Při generování galerie nastala chyba." }, messages);
+        Assert.False(File.Exists(Path.Combine(folder, "out", "index.html")));
     }
 }
