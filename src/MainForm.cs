@@ -76,7 +76,7 @@ namespace Generátor_XHTML_Galerií
                                 data.Categories[i].List[j].NewSize = size;
                             }
                             //Samotné škálování, uložení a vložení odkázy na obrázek v dané fotografii 
-                            img = ImageUtilities.resizeImage(img, data.Categories[i].List[j].NewSize.Width, data.Categories[i].List[j].NewSize.Height);
+                            using (Bitmap original = img) img = ImageUtilities.resizeImage(original, data.Categories[i].List[j].NewSize.Width, data.Categories[i].List[j].NewSize.Height);
                             // The same number (readimages + j) is used for the image file, the
                             // photo page and the thumbnail, so the index pages can link to them by
                             // the global index alone.
@@ -129,8 +129,9 @@ namespace Generátor_XHTML_Galerií
                             path = data.Directory + '\\' + "images" + '\\' + "view" + (readimages + j).ToString() + ".jpg";
                             // The thumbnail is scaled from the already resized image, not from the
                             // original file.
-                            img = ImageUtilities.resizeImage(img, data.Views.Width, data.Views.Height);
+                            using (Bitmap resized = img) img = ImageUtilities.resizeImage(resized, data.Views.Width, data.Views.Height);
                             ImageUtilities.saveJpeg(path, img, data.Quality);
+                            img.Dispose();
                         }
                         catch (Exception)
                         {
@@ -447,8 +448,15 @@ namespace Generátor_XHTML_Galerií
             {
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
-                    // Byte.Parse accepts only whole numbers from 0 to 255. Other text throws here.
-                    data.Quality = Byte.Parse(dialog.NewText);
+                    byte quality;
+                    if (Byte.TryParse(dialog.NewText, out quality) && quality <= 100)
+                    {
+                        data.Quality = quality;
+                    }
+                    else
+                    {
+                        MessageBox.Show("Zadaná kvalita není z intervalu <0; 100>.", "Chyba", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
                 }
             }
         }

@@ -295,6 +295,7 @@ namespace Generátor_XHTML_Galerií {
             // sizeCancelButton
             // 
             this.sizeCancelButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.sizeCancelButton.CausesValidation = false;
             this.sizeCancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.sizeCancelButton.Location = new System.Drawing.Point(224, 156);
             this.sizeCancelButton.Name = "sizeCancelButton";

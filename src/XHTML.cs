@@ -1,4 +1,5 @@
 using System;
+using System.Security;
 
 namespace Generátor_XHTML_Galerií
 {
@@ -139,9 +140,9 @@ namespace Generátor_XHTML_Galerií
             int index;
 
             html = "\r\n                    <img src=" + '"' + fileName + '"' + " alt="
-                + '"' + item.Description + '"' + " width=" + '"' + item.NewSize.Width
+                + '"' + SecurityElement.Escape(item.Description) + '"' + " width=" + '"' + item.NewSize.Width
                 + '"' + " height=" + '"' + item.NewSize.Height + '"' + "/>" +
-                "\r\n                    <br/><span>" + item.Description + "</span>";
+                "\r\n                    <br/><span>" + SecurityElement.Escape(item.Description) + "</span>";
 
             index = pageXHTML.IndexOf("menu");
             // Adding 9 skips `content">` of the content div, so each image is inserted at the top
@@ -157,7 +158,7 @@ namespace Generátor_XHTML_Galerií
             int index;
 
             html = "\r\n                     <a href=" + '"' + href + '"' + "><img src=" +
-                '"' + fileName + '"' + " alt=" + '"' + description + '"' + " width=" + 
+                '"' + fileName + '"' + " alt=" + '"' + SecurityElement.Escape(description) + '"' + " width=" + 
                 '"' + size.Width + '"' + " height=" + '"' + size.Height + '"' + "/></a>";
             
             index = pageXHTML.IndexOf("menu");
@@ -196,14 +197,14 @@ namespace Generátor_XHTML_Galerií
             {
                 pageXHTML = pageXHTML.Insert(index, left);
                 index = pageXHTML.IndexOf("/a", index) - 1;
-                pageXHTML = pageXHTML.Insert(index, "<<");
+                pageXHTML = pageXHTML.Insert(index, "&lt;&lt;");
 
             }
             else
             {
                 pageXHTML = pageXHTML.Insert(index, left);
                 index = pageXHTML.IndexOf("/a", index) - 1;
-                pageXHTML = pageXHTML.Insert(index, "<<");
+                pageXHTML = pageXHTML.Insert(index, "&lt;&lt;");
                 
                 // The search starts after the first link's inserted text, so it finds the second
                 // link's href.

@@ -54,6 +54,7 @@ public class GenerateTests
         Size small = new Size(80, 60);
         Category mountains = Photos(folder, "Hory", new Size(3000, 2000), small, new Size(600, 900), small, small);
         mountains.List[1].NewSize = new Size(400, 300);
+        mountains.List[0].Description = "Chata \"U Lesa\" & <les>";
         Assert.Empty(Generate(output, 2, mountains, Photos(folder, "Moře", small, small, small)));
 
         Assert.Equal(new Size(750, 500), SizeOf(output, "image0.jpg"));
@@ -64,30 +65,31 @@ public class GenerateTests
         Assert.Equal(new Size(220, 147), SizeOf(output, "view7.jpg"));
 
         string image0 = Page(output, "image0.html");
-        Assert.Contains("<img src=\".\\images\\image0.jpg\" alt=\"Hory 0\" width=\"750\" height=\"500\"/>", image0);
+        Assert.Contains("<img src=\".\\images\\image0.jpg\" alt=\"Chata &quot;U Lesa&quot; &amp; &lt;les&gt;\" width=\"750\" height=\"500\"/>", image0);
+        Assert.Contains("<span>Chata &quot;U Lesa&quot; &amp; &lt;les&gt;</span>", image0);
         Assert.Contains("<a href=\"index.html\">Hory</a>", image0);
         Assert.Contains("<a href=\"category1.html\">Moře</a>", image0);
         Assert.Contains("<a href=\"\"></a><a href=\"image1.html\">>></a>", image0);
-        Assert.Contains("<a href=\"image0.html\"><<</a><a href=\"image2.html\">>></a>", Page(output, "image1.html"));
-        Assert.Contains("<a href=\"image3.html\"><<</a><a href=\"\"></a>", Page(output, "image4.html"));
-        Assert.Contains("<a href=\"image5.html\"><<</a><a href=\"image7.html\">>></a>", Page(output, "image6.html"));
+        Assert.Contains("<a href=\"image0.html\">&lt;&lt;</a><a href=\"image2.html\">>></a>", Page(output, "image1.html"));
+        Assert.Contains("<a href=\"image3.html\">&lt;&lt;</a><a href=\"\"></a>", Page(output, "image4.html"));
+        Assert.Contains("<a href=\"image5.html\">&lt;&lt;</a><a href=\"image7.html\">>></a>", Page(output, "image6.html"));
 
         string index = Page(output, "index.html");
-        Assert.Contains("<a href=\"image0.html\"><img src=\".\\images\\view0.jpg\" alt=\"Hory 0\" width=\"220\" height=\"147\"/></a>", index);
+        Assert.Contains("<a href=\"image0.html\"><img src=\".\\images\\view0.jpg\" alt=\"Chata &quot;U Lesa&quot; &amp; &lt;les&gt;\" width=\"220\" height=\"147\"/></a>", index);
         Assert.Contains("view1.jpg", index);
         Assert.DoesNotContain("view2.jpg", index);
         Assert.Contains("<a href=\"\"></a><a href=\"category01.html\">>></a>", index);
         string middle = Page(output, "category01.html");
         Assert.Contains("view2.jpg", middle);
         Assert.Contains("view3.jpg", middle);
-        Assert.Contains("<a href=\"index.html\"><<</a><a href=\"category02.html\">>></a>", middle);
+        Assert.Contains("<a href=\"index.html\">&lt;&lt;</a><a href=\"category02.html\">>></a>", middle);
         string last = Page(output, "category02.html");
         Assert.Contains("view4.jpg", last);
-        Assert.Contains("<a href=\"category01.html\"><<</a><a href=\"\"></a>", last);
+        Assert.Contains("<a href=\"category01.html\">&lt;&lt;</a><a href=\"\"></a>", last);
         string second = Page(output, "category1.html");
         Assert.Contains("view5.jpg", second);
         Assert.Contains("<a href=\"\"></a><a href=\"category11.html\">>></a>", second);
-        Assert.Contains("<a href=\"category1.html\"><<</a><a href=\"\"></a>", Page(output, "category11.html"));
+        Assert.Contains("<a href=\"category1.html\">&lt;&lt;</a><a href=\"\"></a>", Page(output, "category11.html"));
     }
 
     [Fact]
@@ -99,7 +101,7 @@ public class GenerateTests
         Assert.DoesNotContain("view1.jpg", Page(output, "index.html"));
         Assert.Contains("<a href=\"\"></a><a href=\"category01.html\">>></a>", Page(output, "index.html"));
         Assert.Contains("view1.jpg", Page(output, "category01.html"));
-        Assert.Contains("<a href=\"index.html\"><<</a><a href=\"\"></a>", Page(output, "category01.html"));
+        Assert.Contains("<a href=\"index.html\">&lt;&lt;</a><a href=\"\"></a>", Page(output, "category01.html"));
     }
 
     [Fact]

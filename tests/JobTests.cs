@@ -251,6 +251,16 @@ public class JobTests
             List<string> messages = Ui.Click(form, "optionsMiniaturesMenuItem", tooNarrow);
             Assert.Equal(new[] { "Zadaná šířka není z intervalu <50; 740>." }, messages);
             Assert.Equal(new Size(300, 200), Ui.DataOf(form).Views);
+
+            Action<Form> cancelled = d =>
+            {
+                Ui.Find(d, "sizeWidthTextBox").Text = "abc";
+                Ui.Find(d, "sizeWidthTextBox").Focus();
+                Ui.Find(d, "sizeCancelButton").Focus();
+                Ui.Press(d, "Storno");
+            };
+            Assert.Empty(Ui.Click(form, "optionsMiniaturesMenuItem", cancelled));
+            Assert.Equal(new Size(300, 200), Ui.DataOf(form).Views);
         }
     }
 
@@ -296,6 +306,11 @@ public class JobTests
             Assert.Equal(20, Ui.DataOf(form).Quality);
             Ui.Click(form, "generateButton");
             Assert.True(new FileInfo(folder + "/images/image0.jpg").Length < high);
+
+            string refused = "Zadaná kvalita není z intervalu <0; 100>.";
+            Assert.Equal(new[] { refused }, Ui.Click(form, "optionsQualityMenuItem", Ui.Type("dvacet")));
+            Assert.Equal(new[] { refused }, Ui.Click(form, "optionsQualityMenuItem", Ui.Type("101")));
+            Assert.Equal(20, Ui.DataOf(form).Quality);
         }
     }
 
