@@ -38,7 +38,7 @@ namespace Generátor_XHTML_Galerií
                 pageOut.InsertTitle(ref data);
                 pageOut.InsertGalleryName(ref data);
                 pageOut.InsertGalleryDescription(ref data);
-                pageOut.InsertCtegories(ref data);
+                pageOut.InsertCategories(ref data);
                 //Seznam seznamů XHTML stránek pro všechny kategorie
                 List<List<XHTML>> xhtmlPages = new List<List<XHTML>>();
                 // Running count of photos in all earlier categories. It is added to j so file
@@ -69,10 +69,10 @@ namespace Generátor_XHTML_Galerií
                                 int maxSize = 750;
                                 if (img.Width < maxSize) maxSize = img.Width;
                                 double heightDouble = maxSize / ((double)img.Width / (double)img.Height);
-                                int heigth = Convert.ToInt32(Math.Round(heightDouble));
+                                int height = Convert.ToInt32(Math.Round(heightDouble));
                                 Size size = new Size(
                                     maxSize,
-                                    heigth);
+                                    height);
                                 data.Categories[i].List[j].NewSize = size;
                             }
                             //Samotné škálování, uložení a vložení odkázy na obrázek v dané fotografii 
@@ -120,10 +120,10 @@ namespace Generátor_XHTML_Galerií
                                 int maxSize = 220;
                                 if (img.Width < maxSize) maxSize = img.Width;
                                 double heightDouble = maxSize / ((double)img.Width / (double)img.Height);
-                                int heigth = Convert.ToInt32(Math.Round(heightDouble));
+                                int height = Convert.ToInt32(Math.Round(heightDouble));
                                 Size size = new Size(
                                     maxSize,
-                                    heigth);
+                                    height);
                                 data.Views = size;
                             }
                             path = data.Directory + '\\' + "images" + '\\' + "view" + (readimages + j).ToString() + ".jpg";

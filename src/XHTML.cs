@@ -104,7 +104,7 @@ namespace Generátor_XHTML_Galerií
             pageXHTML = pageXHTML.Insert(index, data.GalleryDescription);
         }
 
-        public void InsertCtegories(ref Data data)
+        public void InsertCategories(ref Data data)
         {
             string html;
             int menuIndex;
