@@ -161,97 +161,95 @@ namespace Generátor_XHTML_Galerií
                 }//Vystup z cyklu pro všechny kategorie
                 
                 //Cyklus pro vkládní odkazů k náhledům do XHTML stránek
-                int iterator1 = 0;
-                // iterator1 is the category, iterator2 is the page within that category, iterator3
-                // is the photo within the category, and iterator4 is the slot on the current page.
+                int categoryIndex = 0;
                 // The loop index i is the global photo number, matching the file numbering above.
-                int iterator2 = 0;
-                int iterator3 = 0;
-                int iterator4 = 0;
+                int pageIndex = 0;
+                int photoIndex = 0;
+                int slotIndex = 0;
                 for (int i = 0; i < readimages; i++)
                 {
                     // Guards against reading past the last category or page before the view is
                     // inserted.
-                    if (iterator1 <= data.Categories.Count - 1 && iterator2 <= xhtmlPages[iterator1].Count - 1)
+                    if (categoryIndex <= data.Categories.Count - 1 && pageIndex <= xhtmlPages[categoryIndex].Count - 1)
                     {
-                        xhtmlPages[iterator1][iterator2].InsertView(
+                        xhtmlPages[categoryIndex][pageIndex].InsertView(
                             ".\\images" + '\\' + "view" + i + ".jpg",
                             "image" + i + ".html",
-                            data.Categories[iterator1].List[iterator3].Description,
+                            data.Categories[categoryIndex].List[photoIndex].Description,
                             data.Views);
                         /*V závislosti na pozici hledu na aktuální stránce dané kategorie a počtu náhledů na této stránce se
                         provede odkaz na další stránku aktuální kategorie anebo na další případnou stránku další kategorie. Stejně
                         tak se rozhodne zda se mají vkládat odkazy zpět na předchozí stránkyaktuální či jiné kategorie*/
-                        if (iterator3 == 0 && iterator2 == 0 && data.Categories[iterator1].List.Count > data.ViewsPerPage)
+                        if (photoIndex == 0 && pageIndex == 0 && data.Categories[categoryIndex].List.Count > data.ViewsPerPage)
                         {
-                            xhtmlPages[iterator1][iterator2].InsertMove(
+                            xhtmlPages[categoryIndex][pageIndex].InsertMove(
                                 "",
-                                "category" + iterator1 + (iterator2 + 1) + ".html");
+                                "category" + categoryIndex + (pageIndex + 1) + ".html");
                         }
-                        else if (iterator3 > data.ViewsPerPage - 1 && data.Categories[iterator1].List.Count - iterator3 > data.ViewsPerPage
-                            && iterator3 % data.ViewsPerPage == 0)
+                        else if (photoIndex > data.ViewsPerPage - 1 && data.Categories[categoryIndex].List.Count - photoIndex > data.ViewsPerPage
+                            && photoIndex % data.ViewsPerPage == 0)
                         {
                             // Page 1 links back to its category's first page, which for category 0
                             // is index.html rather than a numbered file.
-                            if (iterator1 == 0 && iterator2 == 1)
+                            if (categoryIndex == 0 && pageIndex == 1)
                             {
-                                xhtmlPages[iterator1][iterator2].InsertMove(
+                                xhtmlPages[categoryIndex][pageIndex].InsertMove(
                                     "index.html",
-                                    "category" + iterator1 + (iterator2 + 1) + ".html");
+                                    "category" + categoryIndex + (pageIndex + 1) + ".html");
                             }
-                            else if (iterator2 == 1)
+                            else if (pageIndex == 1)
                             {
-                                xhtmlPages[iterator1][iterator2].InsertMove(
-                                    "category" + iterator1 + ".html",
-                                    "category" + iterator1 + (iterator2 + 1) + ".html");
+                                xhtmlPages[categoryIndex][pageIndex].InsertMove(
+                                    "category" + categoryIndex + ".html",
+                                    "category" + categoryIndex + (pageIndex + 1) + ".html");
                             }
                             else
                             {
-                                xhtmlPages[iterator1][iterator2].InsertMove(
-                                    "category" + iterator1 + (iterator2 - 1) + ".html",
-                                    "category" + iterator1 + (iterator2 + 1) + ".html");
+                                xhtmlPages[categoryIndex][pageIndex].InsertMove(
+                                    "category" + categoryIndex + (pageIndex - 1) + ".html",
+                                    "category" + categoryIndex + (pageIndex + 1) + ".html");
                             }
                         }
-                        else if (iterator3 > data.ViewsPerPage - 1 && iterator3 == data.Categories[iterator1].List.Count - 1)
+                        else if (photoIndex > data.ViewsPerPage - 1 && photoIndex == data.Categories[categoryIndex].List.Count - 1)
                         {
-                            if (iterator1 == 0 && iterator2 == 1)
+                            if (categoryIndex == 0 && pageIndex == 1)
                             {
-                                xhtmlPages[iterator1][iterator2].InsertMove(
+                                xhtmlPages[categoryIndex][pageIndex].InsertMove(
                                     "index.html",
                                     "");
                             }
-                            else if (iterator2 == 1)
+                            else if (pageIndex == 1)
                             {
-                                xhtmlPages[iterator1][iterator2].InsertMove(
-                                   "category" + iterator1 + ".html",
+                                xhtmlPages[categoryIndex][pageIndex].InsertMove(
+                                   "category" + categoryIndex + ".html",
                                    "");
                             }
                             else
                             {
-                                xhtmlPages[iterator1][iterator2].InsertMove(
-                                    "category" + iterator1 + (iterator2 - 1) + ".html",
+                                xhtmlPages[categoryIndex][pageIndex].InsertMove(
+                                    "category" + categoryIndex + (pageIndex - 1) + ".html",
                                     "");
                             }
                         }
                     }
                     //Na základě pozice n stránce se přepínají iterátory a jde se na další stránku
-                    if (iterator4 == data.ViewsPerPage - 1 && iterator3 != data.Categories[iterator1].List.Count - 1)
+                    if (slotIndex == data.ViewsPerPage - 1 && photoIndex != data.Categories[categoryIndex].List.Count - 1)
                     {
-                        iterator2++;
-                        iterator3++;
-                        iterator4 = 0;
+                        pageIndex++;
+                        photoIndex++;
+                        slotIndex = 0;
                     }
-                    else if (iterator3 == data.Categories[iterator1].List.Count - 1)
+                    else if (photoIndex == data.Categories[categoryIndex].List.Count - 1)
                     {
-                        iterator1++;
-                        iterator2 = 0;
-                        iterator3 = 0;
-                        iterator4 = 0;
+                        categoryIndex++;
+                        pageIndex = 0;
+                        photoIndex = 0;
+                        slotIndex = 0;
                     }
                     else
                     {
-                        iterator3++;
-                        iterator4++;
+                        photoIndex++;
+                        slotIndex++;
                     }
                 }
                 //Cyklus pro generování XHTML stránek z XHTML stránek uložených v paměti
