@@ -68,12 +68,9 @@ namespace Generátor_XHTML_Galerií
                             {
                                 int maxSize = 750;
                                 if (img.Width < maxSize) maxSize = img.Width;
-                                double heightDouble = maxSize / ((double)img.Width / (double)img.Height);
+                                double heightDouble = maxSize / ((double)img.Width / img.Height);
                                 int height = Convert.ToInt32(Math.Round(heightDouble));
-                                Size size = new Size(
-                                    maxSize,
-                                    height);
-                                data.Categories[i].List[j].NewSize = size;
+                                data.Categories[i].List[j].NewSize = new Size(maxSize, height);
                             }
                             //Samotné škálování, uložení a vložení odkázy na obrázek v dané fotografii 
                             using (Bitmap original = img) img = ImageUtilities.resizeImage(original, data.Categories[i].List[j].NewSize.Width, data.Categories[i].List[j].NewSize.Height);
@@ -119,12 +116,9 @@ namespace Generátor_XHTML_Galerií
                             {
                                 int maxSize = 220;
                                 if (img.Width < maxSize) maxSize = img.Width;
-                                double heightDouble = maxSize / ((double)img.Width / (double)img.Height);
+                                double heightDouble = maxSize / ((double)img.Width / img.Height);
                                 int height = Convert.ToInt32(Math.Round(heightDouble));
-                                Size size = new Size(
-                                    maxSize,
-                                    height);
-                                data.Views = size;
+                                data.Views = new Size(maxSize, height);
                             }
                             path = data.Directory + '\\' + "images" + '\\' + "view" + (readimages + j).ToString() + ".jpg";
                             // The thumbnail is scaled from the already resized image, not from the
@@ -152,7 +146,7 @@ namespace Generátor_XHTML_Galerií
                     List<XHTML> xhtmlCategories = new List<XHTML>();
                     // Number of index pages = ceiling(photos / ViewsPerPage). For example, 7
                     // photos at 3 per page give 3 pages.
-                    for (int j = 0; j < Math.Ceiling((double)data.Categories[i].List.Count / (double)data.ViewsPerPage); j++)
+                    for (int j = 0; j < Math.Ceiling((double)data.Categories[i].List.Count / data.ViewsPerPage); j++)
                     {
                         xhtmlCategories.Add(new XHTML(pageOut.PageXHTML));
                     }
