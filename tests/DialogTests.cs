@@ -7,8 +7,8 @@ using Generátor_XHTML_Galerií;
 using Xunit;
 
 /// <summary>
-/// The rules of the dialogs that the jobs rest on: where photos and categories are placed and
-/// what is refused.
+/// The rules of the dialogs that the menu items rest on: where photos and categories are placed
+/// and what is refused.
 /// </summary>
 public class DialogTests
 {

@@ -9,9 +9,10 @@ using Generátor_XHTML_Galerií;
 using Xunit;
 
 /// <summary>
-/// One test a job of the program, each through MainForm's own menu items and button.
+/// One test for each menu item of the main window and for its start, each through MainForm's own
+/// menu items and button.
 /// </summary>
-public class JobTests
+public class MenuTests
 {
     [Fact]
     public void Start_ShowsMenusAndButton_AndQuitClosesTheWindow()
